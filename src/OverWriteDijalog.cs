@@ -1,0 +1,126 @@
+using UnityEngine;
+
+/// <summary>
+/// Confirmation before overwriting a save; only Yes calls the save screen's overwrite.
+/// </summary>
+public class OverWriteDijalog : MonoBehaviour {
+
+    public Camera HudCamera;
+    string rez2dKamera;
+    public KontrolaZvuka kojiZvuk;
+
+    public SaveGameEkran SaveGameSkripta;
+
+    string pom = string.Empty;
+
+    void Start()
+    {
+       
+    }
+
+    void Update()
+    {
+
+        if (Input.GetKeyUp(KeyCode.Escape))
+        {
+            // While an interstitial is showing, back dismisses it instead of closing the dialog.
+            if (Komunikacija.Chartboost)
+            {
+                // Unlike the other dialogs this does not check that the object exists, so a
+                // missing Komunikacija object throws here.
+                GameObject.Find("Komunikacija").SendMessage("SkloniChartboost");
+            }
+            else
+            {
+                this.gameObject.SetActive(false);
+            }
+        }
+
+        //2DObject klik
+        if (Input.GetMouseButtonDown(0))
+        {
+            //vrsim detekciju koja dugmad su pritisnuta za 2d grafiku tj objekte
+            rez2dKamera = RaycastFunct2DCamera(Input.mousePosition);
+
+            AnimacijaDugmeta(rez2dKamera, 0);
+
+        }
+        else if (Input.GetMouseButtonUp(0))
+        {
+            string rez2dTreciKamera = RaycastFunct2DCamera(Input.mousePosition);
+
+            // A tap counts only if press and release hit the same object, so sliding off a button
+            // cancels it.
+            if (rez2dKamera == rez2dTreciKamera)
+            {
+                KlikNa2DObjekat(rez2dTreciKamera);
+            }
+
+            AnimacijaDugmeta(rez2dKamera, 1);
+        }
+    }
+
+    void KlikNa2DObjekat(string imeObjekta)
+    {
+        kojiZvuk.PustiZvuk(0); //dugme
+
+        if (imeObjekta == "xDugme")
+        {
+            this.gameObject.SetActive(false);
+        }
+        else if (imeObjekta == "YesDugme")
+        {
+            // Overwrite runs before the dialog hides itself.
+            SaveGameSkripta.OverWrajtuj();
+            this.gameObject.SetActive(false);
+        }
+        else if (imeObjekta == "NoDugme")
+        {
+            this.gameObject.SetActive(false);
+        }
+    }
+
+    void AnimacijaDugmeta(string arg, int on)
+    {
+        if (on == 0)
+        {
+
+            pom = arg;
+
+            if (GameObject.Find(pom) != null)
+            {
+                if (GameObject.Find(pom).GetComponent<Animator>() != null)
+                {
+                    GameObject.Find(pom).GetComponent<Animator>().SetBool("dugmePritisnuto", true);
+                }
+            }
+        }
+        else
+        {
+            if (GameObject.Find(pom) != null)
+            {
+                if (GameObject.Find(pom).GetComponent<Animator>() != null)
+                {
+                    GameObject.Find(pom).GetComponent<Animator>().SetBool("dugmePritisnuto", false);
+                }
+            }
+        }
+    }
+
+
+    string RaycastFunct2DCamera(Vector3 tach)
+    {
+        RaycastHit pogodak;
+        Vector3 FarPlane = Vector3.forward * 4.71f;
+        Ray rej = HudCamera.ScreenPointToRay(tach + FarPlane);
+
+        if (Physics.Raycast(rej, out pogodak, 30f))
+        {
+            return pogodak.transform.name;
+        }
+        else
+        {
+            return "";
+        }
+    }
+}

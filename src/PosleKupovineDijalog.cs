@@ -1,0 +1,138 @@
+using UnityEngine;
+
+/// <summary>
+/// Message shown after a purchase; it pauses the game when opened.
+/// </summary>
+public class PosleKupovineDIjalog : MonoBehaviour {
+
+
+
+    public Camera HudCamera;
+    string rez2dKamera;
+    public KontrolaZvuka kojiZvuk;
+
+    public KontrolaDijaloga kontrolaDijaloga;
+
+    string pom = string.Empty;
+
+    void Start()
+    {
+        
+    }
+
+    void OnEnable()
+    {
+        KontrolaDijaloga.aktivanDijalog = true;
+
+        // Time is frozen here, but OnDisable does not restore it, so resuming is left to whatever
+        // closes the dialogs.
+        Time.timeScale = 0;
+    }
+
+    void OnDisable()
+    {
+        KontrolaDijaloga.aktivanDijalog = false;
+    }
+
+    void Update()
+    {
+
+        if (Input.GetKeyUp(KeyCode.Escape))
+        {
+            // While an interstitial is showing, back dismisses it instead of closing the dialog.
+            if (Komunikacija.Chartboost)
+            {
+                if (GameObject.Find("Komunikacija") != null)
+                {
+                    GameObject.Find("Komunikacija").SendMessage("SkloniChartboost");
+                }
+            }
+            else
+            {
+                kontrolaDijaloga.UgasiDijaloge();
+            }
+        }
+
+        //2DObject klik
+        if (Input.GetMouseButtonDown(0))
+        {
+            //vrsim detekciju koja dugmad su pritisnuta za 2d grafiku tj objekte
+            rez2dKamera = RaycastFunct2DCamera(Input.mousePosition);
+
+            AnimacijaDugmeta(rez2dKamera, 0);
+
+        }
+        else if (Input.GetMouseButtonUp(0))
+        {
+            string rez2dTreciKamera = RaycastFunct2DCamera(Input.mousePosition);
+
+            // A tap counts only if press and release hit the same object, so sliding off a button
+            // cancels it.
+            if (rez2dKamera == rez2dTreciKamera)
+            {
+                KlikNa2DObjekat(rez2dTreciKamera);
+            }
+
+            // The button pressed on mouse down is released even if the tap was cancelled.
+            AnimacijaDugmeta(rez2dKamera, 1);
+        }
+    }
+
+    void KlikNa2DObjekat(string imeObjekta)
+    {
+        kojiZvuk.PustiZvuk(0); //dugme
+
+        if (imeObjekta == "xDugmePosleKupovine")
+        {
+            kontrolaDijaloga.UgasiDijaloge();
+        }
+        else if (imeObjekta == "OKDugme")
+        {
+            kontrolaDijaloga.UgasiDijaloge();
+        }
+    }
+
+    void AnimacijaDugmeta(string arg, int on)
+    {
+        if (on == 0)
+        {
+
+            pom = arg;
+
+            if (GameObject.Find(pom) != null)
+            {
+                if (GameObject.Find(pom).GetComponent<Animator>() != null)
+                {
+                    GameObject.Find(pom).GetComponent<Animator>().SetBool("dugmePritisnuto", true);
+                }
+            }
+        }
+        else
+        {
+            if (GameObject.Find(pom) != null)
+            {
+                if (GameObject.Find(pom).GetComponent<Animator>() != null)
+                {
+                    GameObject.Find(pom).GetComponent<Animator>().SetBool("dugmePritisnuto", false);
+                }
+            }
+        }
+    }
+
+
+    string RaycastFunct2DCamera(Vector3 tach)
+    {
+        RaycastHit pogodak;
+        Vector3 FarPlane = Vector3.forward * 4.71f;
+        Ray rej = HudCamera.ScreenPointToRay(tach + FarPlane);
+
+        if (Physics.Raycast(rej, out pogodak, 30f))
+        {
+            return pogodak.transform.name;
+        }
+        else
+        {
+            return "";
+        }
+    }
+}
