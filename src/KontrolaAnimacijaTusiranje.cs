@@ -53,9 +53,6 @@ public class KontrolaAnimacijaTusiranje : MonoBehaviour
     {
         parentRukeZaTut.SetActive(true);
         UgasiSlusanje("fff");
-        // The hungry flag is forced true here, so the idle state is always 23 and the later
-        // branches are never reached from this method.
-        KontrolaEnergija.gladanJe = true;
         if (KontrolaEnergija.gladanJe)
         {
             animatorPasTusiranje.SetInteger("BrojAnimacije", 23);
