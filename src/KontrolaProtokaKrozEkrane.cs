@@ -215,6 +215,18 @@ public class KontrolaProtokaKrozEkrane : MonoBehaviour
 
 
     /// <summary>
+    /// The leave time is written whenever the game goes to the background, so the 10-day reward
+    /// counts from the last time the game was left.
+    /// </summary>
+    void OnApplicationPause(bool pauza)
+    {
+        if (pauza)
+        {
+            PlayerPrefs.SetString("StaroVremeIzlaz", DateTime.Now.ToBinary().ToString());
+        }
+    }
+
+    /// <summary>
     /// The gym hides the living-room extras in ugasiUTeretatni and uses its own button layout;
     /// UpaliPosleTeretane restores both.
     /// </summary>
