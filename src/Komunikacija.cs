@@ -57,6 +57,12 @@ public class Komunikacija : MonoBehaviour {
 
 	public static bool inicijalnoProsao=false; 
 
+	// Packages of the sister games that the promo bubbles offer; the bubbles open the same ids in the store.
+	public static string mashaAppName="com.example.firstapp"; 
+	public static string dogAppName="com.example.secondapp"; 
+	public static string emmaAppName="com.example.thirdapp"; 
+	public static string oscarAppName="com.example.fourthapp"; 
+
 	
 	public void OnReadyForRecording(bool enabled){
 		if (enabled) {

@@ -1,0 +1,8 @@
+/// <summary>
+/// The music room's modes: free play or the memory game.
+/// </summary>
+public enum TipSviranja
+{
+    Freeform,
+    Memory
+}
