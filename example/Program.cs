@@ -47,7 +47,8 @@ public static class Program
         return 0;
     }
 
-    static void Komanda(string[] reci)
+    /// <summary>Runs one command, then lets the game run a fifth of a second.</summary>
+    public static void Komanda(string[] reci)
     {
         switch (reci[0])
         {

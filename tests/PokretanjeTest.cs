@@ -8,8 +8,7 @@ public class PokretanjeTest : IgraTest
         Domacin.Resetuj();
         Domacin.IspisujLog = false;
         Scene.Registruj();
-        Domacin.UcitajNivo(Scene.Boot);
-        Cekaj(5f);
+        PokreniIgru();
     }
 
     [Fact]
