@@ -570,13 +570,20 @@ namespace UnityEngine
 
 			ObradiTrigere();
 
-			foreach (GameObject go in objekti.ToArray())
+			// Update goes to the scripts running when the phase begins; one turned on by another's Update starts next frame.
+			List<MonoBehaviour> zaUpdate = new List<MonoBehaviour>();
+			foreach (GameObject go in objekti)
 			{
-				foreach (Component c in go.komponente.ToArray())
+				if (!go.activeInHierarchy) continue;
+				foreach (Component c in go.komponente)
 				{
 					MonoBehaviour mb = c as MonoBehaviour;
-					if (mb != null && mb.zapocet && mb.enabled && !mb.unisten && go.activeInHierarchy) Pozovi(mb, "Update", false, null);
+					if (mb != null && mb.zapocet && mb.enabled && !mb.unisten) zaUpdate.Add(mb);
 				}
+			}
+			foreach (MonoBehaviour mb in zaUpdate)
+			{
+				if (mb.enabled && !mb.unisten && mb.go.activeInHierarchy) Pozovi(mb, "Update", false, null);
 			}
 
 			ObradiInvoke();
