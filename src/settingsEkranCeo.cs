@@ -12,7 +12,7 @@ public class settingsEkranCeo : MonoBehaviour {
 	/// nothing.
 	/// </summary>
 	public void ProveriDaLiJeIgraKupljena(){
-		if(PlayerPrefs.HasKey("InAppFullGame")){
+		if(PlayerPrefs.HasKey("KupioIgru")){
 			for(int i = 0; i < restoreDugme.Length; i++){
 				restoreDugme[i].SetActive(false);
 			}
