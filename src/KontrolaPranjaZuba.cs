@@ -387,10 +387,11 @@ public class KontrolaPranjaZuba : MonoBehaviour {
                         animacijePranjeZuba.OpraoZube();
                         efekatKadOpereZube.SetActive(true);
 
-                        // Rewards apply only if the scene opened with dirty teeth. They restore
-                        // saved cleanliness to 25 and add 25 points.
+                        // Rewards apply only if the scene opened with dirty teeth, and only once.
+                        // They restore saved cleanliness to 25 and add 25 points.
                         if (prljaviSuMuZubi)
                         {
+                            prljaviSuMuZubi = false;
                             PlayerPrefs.SetInt("trenutnaVrednostCistoceZuba", 25);
 
                             int zuba = PlayerPrefs.GetInt("TrenutniPoeni");
