@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using Xunit;
 
@@ -38,5 +41,61 @@ public class SaveGameTest : IgraTest
         Assert.False(SettingsEkran.muzika);
         Assert.Equal(new[] { 3, 0, 1, 2 }, PlayerPrefsX.GetIntArray("kolicinaNamirnicaPotions", 0, 4));
         Assert.True(PlayerPrefs.HasKey("OutfitiNove18"));
+    }
+
+    [Fact]
+    public void BajtoviTudjegTipaSeOdbijajuINistaNeMenjaju()
+    {
+        SaveGame save = NapraviSaveGame();
+        PlayerPrefs.SetInt("brojKoina", 40);
+        byte[] snimak = save.GetPlayerData();
+        PlayerPrefs.SetInt("brojKoina", 77);
+        save.SetPlayerData(snimak);
+        Assert.Equal(40, PlayerPrefs.GetInt("brojKoina"));
+
+        MemoryStream tok = new MemoryStream();
+        new BinaryFormatter().Serialize(tok, new List<int> { 1, 2 });
+        PlayerPrefs.SetInt("brojKoina", 77);
+        Assert.Throws<SerializationException>(() => save.SetPlayerData(tok.ToArray()));
+        Assert.Equal(77, PlayerPrefs.GetInt("brojKoina"));
+
+        // The same from the file.
+        File.WriteAllBytes(Path.Combine(Application.persistentDataPath, "playerInfo.dat"), tok.ToArray());
+        Assert.Throws<SerializationException>(() => save.Load());
+        Assert.Equal(77, PlayerPrefs.GetInt("brojKoina"));
+    }
+
+    [Fact]
+    public void BezDozvoleSeNeSnima()
+    {
+        SaveGame save = NapraviSaveGame();
+        string fajl = Path.Combine(Application.persistentDataPath, "playerInfo.dat");
+        save.dozvoljeno_saveovanje = false;
+        Komanda("key P");
+        Assert.False(File.Exists(fajl));
+        save.dozvoljeno_saveovanje = true;
+        Komanda("key P");
+        Assert.True(File.Exists(fajl));
+    }
+
+    [Fact]
+    public void PotvrdaPrepisivanjaSnima()
+    {
+        NapraviSaveGame();
+        UcitajNivo(Scene.Glavna);
+        string fajl = Path.Combine(Application.persistentDataPath, "playerInfo.dat");
+        Nadji<KontrolaProtokaKrozEkrane>().UpaliSaveGameEkran();
+        Assert.True(Nadji("14SaveGameEkran").activeSelf);
+
+        GameObject dijalog = Nadji("OverWriteDijalog");
+        dijalog.SetActive(true);
+        Komanda("tap NoDugme");
+        Assert.False(dijalog.activeSelf);
+        Assert.False(File.Exists(fajl));
+
+        dijalog.SetActive(true);
+        Komanda("tap YesDugme");
+        Assert.False(dijalog.activeSelf);
+        Assert.True(File.Exists(fajl));
     }
 }
