@@ -58,10 +58,11 @@ namespace UnityEngine
 		public static float timeScale { get { return Engine.skalaVremena; } set { Engine.skalaVremena = value; } }
 	}
 
+	/// <summary>The host's screen: 720 by 1280 pixels, portrait.</summary>
 	public static class Screen
 	{
-		public static int width { get; internal set; } = 720;
-		public static int height { get; internal set; } = 1280;
+		public static int width { get { return 720; } }
+		public static int height { get { return 1280; } }
 		public static ScreenOrientation orientation { get; set; } = ScreenOrientation.Portrait;
 		public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
 	}

@@ -21,19 +21,9 @@ namespace UnityEngine
 			return go.GetComponent<T>();
 		}
 
-		public Component GetComponent(Type tip)
-		{
-			return go.GetComponent(tip);
-		}
-
 		public void SendMessage(string methodName)
 		{
 			go.SendMessage(methodName);
-		}
-
-		public void SendMessage(string methodName, object value)
-		{
-			go.SendMessage(methodName, value);
 		}
 	}
 

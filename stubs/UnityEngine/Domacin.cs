@@ -24,12 +24,6 @@ namespace UnityEngine
 			}
 		}
 
-		public static void Ekran(int sirina, int visina)
-		{
-			Screen.width = sirina;
-			Screen.height = visina;
-		}
-
 		public static void Seme(int seme)
 		{
 			Random.izvor = new System.Random(seme);
@@ -156,16 +150,6 @@ namespace UnityEngine
 				sb.Append(sb.Length > 0 ? ", " : "").Append(p.Key).Append('=').Append(Convert.ToString(p.Value, System.Globalization.CultureInfo.InvariantCulture));
 			}
 			return sb.ToString();
-		}
-
-		public static bool Reprodukcija(Animator a)
-		{
-			return a.reprodukcija;
-		}
-
-		public static int Emitovano(ParticleSystem p)
-		{
-			return p.emitovano;
 		}
 	}
 }

@@ -70,15 +70,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public Component GetComponent(Type tip)
-		{
-			foreach (Component c in komponente)
-			{
-				if (tip.IsInstanceOfType(c) && !c.unisten) return c;
-			}
-			return null;
-		}
-
 		/// <summary>The first active object with this name, in creation order; null if none.</summary>
 		public static GameObject Find(string name)
 		{

@@ -127,16 +127,13 @@ namespace UnityEngine
 	public sealed class ParticleSystem : Component
 	{
 		public Color startColor { get; set; } = Color.white;
-		/// <summary>How many particles were emitted.</summary>
-		internal int emitovano;
 
-		public void Emit(int count) { emitovano += count; }
+		public void Emit(int count) { }
 	}
 
 	public sealed class Animator : Behaviour
 	{
 		internal Dictionary<string, object> parametri = new Dictionary<string, object>();
-		internal bool reprodukcija;
 
 		public void SetBool(string name, bool value) { parametri[name] = value; }
 		public void SetInteger(string name, int value) { parametri[name] = value; }
@@ -149,8 +146,8 @@ namespace UnityEngine
 		public int GetInteger(string name) { object v; return parametri.TryGetValue(name, out v) && v is int ? (int)v : 0; }
 		public float GetFloat(string name) { object v; return parametri.TryGetValue(name, out v) && v is float ? (float)v : 0f; }
 
-		public void StartPlayback() { reprodukcija = true; }
-		public void StopPlayback() { reprodukcija = false; }
+		public void StartPlayback() { }
+		public void StopPlayback() { }
 
 		internal override void PosleKopiranja() { parametri = new Dictionary<string, object>(parametri); }
 	}
