@@ -3,23 +3,11 @@ using Xunit;
 
 public class AndroidPorukeTest : IgraTest
 {
-    static Komunikacija UdjiUGlavnu()
-    {
-        PlayerPrefs.SetString("tutorijal111", "sss");
-        PokreniIgru();
-        PlayerPrefs.SetInt("brojKoina", 0);
-        return Nadji<Komunikacija>();
-    }
-
-    static bool Prikazano(string ime)
-    {
-        return Nadji(ime).activeInHierarchy;
-    }
-
     [Fact]
     public void PunaIgraSeKupujeJednom()
     {
-        Komunikacija kom = UdjiUGlavnu();
+        UdjiUGlavnu();
+        Komunikacija kom = Nadji<Komunikacija>();
         PlayerPrefs.SetString("UpaliSpecialOffer", "sss");
         kom.Reklame("glavna");
         Assert.Contains("Reklame(glavna)", Domacin.AndroidPozivi);
@@ -45,7 +33,8 @@ public class AndroidPorukeTest : IgraTest
     [Fact]
     public void PaketiNovcicaIDuplaZarada()
     {
-        Komunikacija kom = UdjiUGlavnu();
+        UdjiUGlavnu();
+        Komunikacija kom = Nadji<Komunikacija>();
         Nadji<KontrolaProtokaKrozEkrane>().UpaliShopZaCoins();
         kom.KupioInApp("PileOfCoins");
         Assert.Equal(1000, PlayerPrefs.GetInt("brojKoina"));
@@ -69,7 +58,8 @@ public class AndroidPorukeTest : IgraTest
     [Fact]
     public void OdgledanVideoPlacaPoNivou()
     {
-        Komunikacija kom = UdjiUGlavnu();
+        UdjiUGlavnu();
+        Komunikacija kom = Nadji<Komunikacija>();
         Komunikacija.blokirajSlusanjeZbogVidea = true;
         kom.OdgledaoVideoReklame("ostalo");
         kom.OdgledaoVideoReklame("ostalo");
@@ -88,7 +78,8 @@ public class AndroidPorukeTest : IgraTest
     [Fact]
     public void PetPozivnicaOtkljucavaNagradu()
     {
-        Komunikacija kom = UdjiUGlavnu();
+        UdjiUGlavnu();
+        Komunikacija kom = Nadji<Komunikacija>();
         for (int i = 1; i <= 5; i++)
         {
             Assert.False(PlayerPrefs.HasKey("Invite"));
@@ -106,7 +97,8 @@ public class AndroidPorukeTest : IgraTest
     [Fact]
     public void CeneSeCuvajuAPrazneZanemaruju()
     {
-        Komunikacija kom = UdjiUGlavnu();
+        UdjiUGlavnu();
+        Komunikacija kom = Nadji<Komunikacija>();
         kom.CenaFullGameText("A1");
         kom.CenaSpecial("B2");
         kom.CenaPileOFCoinsText("C3");
@@ -127,7 +119,8 @@ public class AndroidPorukeTest : IgraTest
     [Fact]
     public void RezultatIdeNaSvojuTabelu()
     {
-        UdjiUGlavnu().ScoreZaFlappy(42);
+        UdjiUGlavnu();
+        Nadji<Komunikacija>().ScoreZaFlappy(42);
         Assert.Contains("leaderboard_flappy: 42", Domacin.PrijavljeniSkorovi);
     }
 }

@@ -3,11 +3,6 @@ using Xunit;
 
 public class BubblesTest : IgraTest
 {
-    static bool Prikazano(string ime)
-    {
-        return Nadji(ime).activeInHierarchy;
-    }
-
     [Fact]
     public void PolozajZavisiOdVelicineISobe()
     {
@@ -63,8 +58,7 @@ public class BubblesTest : IgraTest
     [Fact]
     public void PromoBubbleNudiPrvuNeinstaliranuIgru()
     {
-        PlayerPrefs.SetString("tutorijal111", "sss");
-        PokreniIgru();
+        UdjiUGlavnu();
         KontrolaBubbles kontrola = Nadji<KontrolaBubbles>();
 
         // With a native ad ready, the second call of every four shows a sister app instead.

@@ -3,18 +3,6 @@ using Xunit;
 
 public class DijaloziTest : IgraTest
 {
-    static bool Prikazano(string ime)
-    {
-        return Nadji(ime).activeInHierarchy;
-    }
-
-    static KontrolaProtokaKrozEkrane UdjiUGlavnu()
-    {
-        PlayerPrefs.SetString("tutorijal111", "sss");
-        PokreniIgru();
-        return Nadji<KontrolaProtokaKrozEkrane>();
-    }
-
     [Fact]
     public void NemaDovoljnoNovcicaOtvaraShop()
     {
@@ -74,7 +62,8 @@ public class DijaloziTest : IgraTest
     [Fact]
     public void CestitkaNudiPrveDveNeinstaliraneIgre()
     {
-        KontrolaProtokaKrozEkrane protok = UdjiUGlavnu();
+        UdjiUGlavnu();
+        KontrolaProtokaKrozEkrane protok = Nadji<KontrolaProtokaKrozEkrane>();
         Komunikacija kom = Nadji<Komunikacija>();
         string[] paketi = CestitkaDijalog2.listOfSpecialOfferDialogAppsPackages;
 
@@ -118,7 +107,8 @@ public class DijaloziTest : IgraTest
     [Fact]
     public void NazadPrvoSklanjaReklamu()
     {
-        UdjiUGlavnu().UpaliNotEnoughCoinsDijalog();
+        UdjiUGlavnu();
+        Nadji<KontrolaProtokaKrozEkrane>().UpaliNotEnoughCoinsDijalog();
         Komunikacija.Chartboost = true;
         Komanda("key Escape");
         Assert.Contains("SkloniChartboost(ss)", Domacin.AndroidPozivi);

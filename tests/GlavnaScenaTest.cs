@@ -4,11 +4,6 @@ using Xunit;
 
 public class GlavnaScenaTest : IgraTest
 {
-    static bool Prikazano(string ime)
-    {
-        return Nadji(ime).activeInHierarchy;
-    }
-
     [Fact]
     public void StartOtvaraSobuPremaMestuUlaska()
     {

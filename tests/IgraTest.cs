@@ -67,6 +67,14 @@ public abstract class IgraTest : IDisposable
         Cekaj(5f);
     }
 
+    /// <summary>A later run, past the intro: the start opens the main scene with Komunikacija from the boot scene; no coins.</summary>
+    protected static void UdjiUGlavnu()
+    {
+        PlayerPrefs.SetString("tutorijal111", "sss");
+        PokreniIgru();
+        PlayerPrefs.SetInt("brojKoina", 0);
+    }
+
     /// <summary>Opens a level as the editor would, and runs its first frame.</summary>
     protected static void UcitajNivo(int nivo)
     {
@@ -84,6 +92,11 @@ public abstract class IgraTest : IDisposable
     protected static GameObject Nadji(string ime)
     {
         return Domacin.Objekti.First(go => go.name == ime);
+    }
+
+    protected static bool Prikazano(string ime)
+    {
+        return Nadji(ime).activeInHierarchy;
     }
 
     /// <summary>The first component of that type in the scene, shown or not.</summary>

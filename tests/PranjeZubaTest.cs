@@ -5,9 +5,9 @@ using Xunit;
 public class PranjeZubaTest : IgraTest
 {
     // The six parts of the mouth, in screen pixels: upper row left to right, then the lower row.
-    static readonly string[] delovi = { "360 563", "424 563", "488 563", "360 486", "424 486", "488 486" };
+    internal static readonly string[] delovi = { "360 563", "424 563", "488 563", "360 486", "424 486", "488 486" };
 
-    static SkinnedMeshRenderer Zubi() { return Nadji("Zubi").GetComponent<SkinnedMeshRenderer>(); }
+    internal static SkinnedMeshRenderer Zubi() { return Nadji("Zubi").GetComponent<SkinnedMeshRenderer>(); }
 
     static float[] Tezine() { return Enumerable.Range(4, 6).Select(i => Zubi().GetBlendShapeWeight(i)).ToArray(); }
 

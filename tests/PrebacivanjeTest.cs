@@ -3,11 +3,6 @@ using Xunit;
 
 public class PrebacivanjeTest : IgraTest
 {
-    static bool Prikazano(string ime)
-    {
-        return Nadji(ime).activeInHierarchy;
-    }
-
     [Fact]
     public void SobaSePrikazujeU3DINaHUDuZajedno()
     {

@@ -3,20 +3,6 @@ using Xunit;
 
 public class ShopTest : IgraTest
 {
-    /// <summary>A later run: the main scene opens with Komunikacija from the boot scene.</summary>
-    static KontrolaProtokaKrozEkrane UdjiUGlavnu()
-    {
-        PlayerPrefs.SetString("tutorijal111", "sss");
-        PokreniIgru();
-        PlayerPrefs.SetInt("brojKoina", 0);
-        return Nadji<KontrolaProtokaKrozEkrane>();
-    }
-
-    static bool Prikazano(string ime)
-    {
-        return Nadji(ime).activeInHierarchy;
-    }
-
     /// <summary>Press on the object and hold it there a second before letting go.</summary>
     static void DugoDrzi(string ime)
     {
@@ -27,7 +13,8 @@ public class ShopTest : IgraTest
     [Fact]
     public void RasporedSkrivaPreuzetoINeinstalirano()
     {
-        KontrolaProtokaKrozEkrane protok = UdjiUGlavnu();
+        UdjiUGlavnu();
+        KontrolaProtokaKrozEkrane protok = Nadji<KontrolaProtokaKrozEkrane>();
         protok.UpaliShopZaCoins();
         ShopZaCoinsEkran shop = Nadji<ShopZaCoinsEkran>();
 
@@ -59,7 +46,8 @@ public class ShopTest : IgraTest
     [Fact]
     public void DrustvenoDugmePlacaJednom()
     {
-        KontrolaProtokaKrozEkrane protok = UdjiUGlavnu();
+        UdjiUGlavnu();
+        KontrolaProtokaKrozEkrane protok = Nadji<KontrolaProtokaKrozEkrane>();
         protok.UpaliShopZaCoins();
         Nadji<ShopZaCoinsEkran>().PodesavamAkoImaInstalirane();
         Nadji<Komunikacija>().PodesiIkoniceNakonProvere("sss");
@@ -85,7 +73,8 @@ public class ShopTest : IgraTest
     [Fact]
     public void NazadIZatvaranjeVracajuOdakleSeDoslo()
     {
-        KontrolaProtokaKrozEkrane protok = UdjiUGlavnu();
+        UdjiUGlavnu();
+        KontrolaProtokaKrozEkrane protok = Nadji<KontrolaProtokaKrozEkrane>();
 
         protok.UpaliSobuKuhinju();
         protok.UpaliShopZaCoins();
@@ -119,7 +108,8 @@ public class ShopTest : IgraTest
     [Fact]
     public void KupovinaSamoPitaAndroid()
     {
-        UdjiUGlavnu().UpaliShopZaCoins();
+        UdjiUGlavnu();
+        Nadji<KontrolaProtokaKrozEkrane>().UpaliShopZaCoins();
         Komanda("tap pile_of_coins_dog2");
         Komanda("tap chest_of_coins_dog2");
         Komanda("tap double_coins_dog2");
