@@ -14,9 +14,9 @@ public class SettingsEkran : MonoBehaviour
 
     void OnEnable()
     {
-        // Settings are stored as 1 = on and 2 = off, as SaveGame writes them.
+        // Settings are stored as 1 = on and 2 = off; a missing key counts as Komunikacija applies it at start.
         muzika = PlayerPrefs.GetInt("MuzikaOn", 1) == 1;
-        widget = PlayerPrefs.GetInt("WidgetOn", 1) == 1;
+        widget = PlayerPrefs.GetInt("WidgetOn", 2) == 1;
         OsveziPosleLoad();
     }
 
