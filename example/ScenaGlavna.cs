@@ -91,13 +91,18 @@ public static partial class Scene
         dugmiciSredina.dugmiciDnevna = new GameObject[] { Dugme("DugmeIgrice", dugmiciSredina.transform, -10f) };
         dugmiciSredina.dugmiciTeretana = new GameObject[] { Dugme("DugmeVezbanje", dugmiciSredina.transform, -10f) };
         protok.podesiDugmiceDnevna = dugmiciSredina;
-        protok.loaderZaPranjeZuba = Objekat("LoaderZaPranjeZuba", null, false);
-        protok.loaderZaKupanje = Objekat("LoaderZaKupanje", null, false);
-        protok.loaderZaBojanke = Objekat("LoaderZaBojanke", null, false);
+        protok.loaderZaPranjeZuba = LoaderUNivo("LoaderZaPranjeZuba", PranjeZuba, "UsaoUSobuZaPranjeZuba");
+        protok.loaderZaKupanje = LoaderUNivo("LoaderZaKupanje", Tusiranje, "UsaoUSobuZaTusiranje");
+        protok.loaderZaBojanke = LoaderUNivo("LoaderZaBojanke", Bojanke, "");
 
         LevelKontroler levelKontroler = Objekat<LevelKontroler>("LevelKontroler", null);
         levelKontroler.dugmiciPopusta = new GameObject[] { protok.discountDugme, protok.discountDugmeKupatilo };
         protok.lvlKontroler = levelKontroler;
+
+        // The camera room shows one of its characters each time it opens.
+        ChooseSelfieCharacter selfi = hud.sobe2D[12].AddComponent<ChooseSelfieCharacter>();
+        selfi.SelfieCharacters = new GameObject[3];
+        for (int i = 0; i < selfi.SelfieCharacters.Length; i++) selfi.SelfieCharacters[i] = Ekran("SelfiLik" + i, hud.sobe2D[12].transform);
 
         SpavacaSoba spavacaSoba = hud.sobe2D[3].AddComponent<SpavacaSoba>();
         spavacaSoba.brojNapitaka = Tekst("BrojNapitaka", hud.sobe2D[3].transform, "0");
@@ -144,7 +149,10 @@ public static partial class Scene
         novcici.brojCoinaTextovi = new TextMesh[] { Tekst("BrojNovcica", zajednicko.transform), Tekst("BrojNovcicaShop", ekrani[6].transform) };
 
         SaveGameEkran snimanjeIgre = ekrani[14].AddComponent<SaveGameEkran>();
-        OverWriteDijalog prepisivanje = Ekran("OverWriteDijalog", ekrani[14].transform).AddComponent<OverWriteDijalog>();
+        // The overwrite confirmation is shown with the save screen.
+        GameObject prepisivanjeObjekat = Objekat("OverWriteDijalog", ekrani[14].transform);
+        Ekrani.Add(prepisivanjeObjekat);
+        OverWriteDijalog prepisivanje = prepisivanjeObjekat.AddComponent<OverWriteDijalog>();
         prepisivanje.HudCamera = HudKamera;
         prepisivanje.kojiZvuk = zvuci;
         prepisivanje.SaveGameSkripta = snimanjeIgre;
@@ -254,6 +262,15 @@ public static partial class Scene
         ScreenShotKontroler slikanje = Objekat<ScreenShotKontroler>("ScreenShotKontroler", null);
         slikanje.kontrolaProtoka = protok;
         sviranje.slikaj = slikanje;
+    }
+
+    /// <summary>A hidden loader of the main scene: shown, it opens its level through the loader level.</summary>
+    static GameObject LoaderUNivo(string ime, int nivo, string kljuc)
+    {
+        MedjuScenaLoader loader = Objekat<MedjuScenaLoader>(ime, null, false);
+        loader.nivo = nivo;
+        loader.kljuc = kljuc;
+        return loader.gameObject;
     }
 
     /// <summary>The parts both coin shops have: the sliding list of offers, their slots, the close button and the labels.</summary>

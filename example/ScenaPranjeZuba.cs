@@ -1,5 +1,5 @@
-// The brushing and shower scene (level 2), and the two brushing tutorials: the intro (level 17)
-// and the food-bit tutorial (level 11).
+// The brushing scene (level 2), the shower scene (level 4), and the two brushing tutorials: the
+// intro (level 17) and the food-bit tutorial (level 11).
 using UnityEngine;
 
 public static partial class Scene
@@ -83,8 +83,16 @@ public static partial class Scene
         pozadine.PandaMatPranjeZuba = new Material();
         pozadine.sredinaOgledalo = Objekat("SredinaOgledalo", null);
 
-        // The shower: in this scene, shown when the player comes to shower.
+        EveryPlayKontrolaDrugeScene snimanje = Snimanje();
+        snimanje.animacijePranjeZuba = animacije;
+    }
+
+    static void GradiTusiranje()
+    {
+        NovaScena();
+        KontrolaZvuka zvuci = Zvuci<KontrolaZvuka>("Zvuci");
         GameObject tusiranje = Ekran("Tusiranje", null);
+        tusiranje.SetActive(true);
         TusiranjeSoba soba = Objekat<TusiranjeSoba>("TusiranjeSoba", tusiranje.transform);
         soba.drzacPene = Objekat("DrzacPeneTusiranje", tusiranje.transform).transform;
         GameObject pasTus = Objekat("PasTusiranje", tusiranje.transform);
@@ -93,17 +101,22 @@ public static partial class Scene
         tus.kojiZvuk = zvuci;
         tus.tusiranjeSoba = soba;
         tus.parentRukeZaTut = Objekat("RukeZaTutTusiranje", pasTus.transform);
-        tus.ShareEkran = animacije.ShareEkran;
+        tus.ShareEkran = Ekran("ShareEkran", null);
         slusanjeIsmaranje slusanjeTus = Slusanje(pasTus.transform, tus.animatorPasTusiranje, zvuci);
         slusanjeTus.animacijeTusiranje = tus;
         tus.ObjekatZaSlusanje = slusanjeTus.gameObject;
 
+        Snimanje().animacijeTusiranje = tus;
+    }
+
+    /// <summary>The record button of the brushing and the shower scenes.</summary>
+    static EveryPlayKontrolaDrugeScene Snimanje()
+    {
         EveryPlayKontrolaDrugeScene snimanje = Objekat<EveryPlayKontrolaDrugeScene>("EveryPlayKontrolaDrugeScene", null);
         snimanje.recordDugmePranjeZuba = Dugme("RecordDugmePranjeZuba", null);
         snimanje.recordIcoPranjeZuba = snimanje.recordDugmePranjeZuba.AddComponent<Animator>();
         snimanje.xml = Objekat<xmlParserDrugeScene>("xmlParserDrugeScene", null);
-        snimanje.animacijePranjeZuba = animacije;
-        snimanje.animacijeTusiranje = tus;
+        return snimanje;
     }
 
     static GameObject Novcic(string ime)

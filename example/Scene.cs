@@ -10,6 +10,7 @@ public static partial class Scene
     public const int Glavna = 1;
     public const int PranjeZuba = 2;
     public const int Flappy = 3;
+    public const int Tusiranje = 4;
     public const int TutorijalHrana = 11;
     public const int Loader = 12;
     public const int ArapskiTekst = 13;
@@ -32,6 +33,7 @@ public static partial class Scene
         Domacin.RegistrujNivo(Glavna, GradiGlavnu);
         Domacin.RegistrujNivo(PranjeZuba, GradiPranjeZuba);
         Domacin.RegistrujNivo(Flappy, GradiFlappy);
+        Domacin.RegistrujNivo(Tusiranje, GradiTusiranje);
         Domacin.RegistrujNivo(TutorijalHrana, GradiTutorijalHrana);
         Domacin.RegistrujNivo(ArapskiTekst, GradiArapskiTekst);
         Domacin.RegistrujNivo(Bojanke, GradiBojanke);

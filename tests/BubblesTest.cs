@@ -30,6 +30,8 @@ public class BubblesTest : IgraTest
     {
         UcitajNivo(Scene.Glavna);
         KontrolaProtokaKrozEkrane protok = Nadji<KontrolaProtokaKrozEkrane>();
+        // The brushing loader stays shown here; its loading has a test of its own.
+        protok.loaderZaPranjeZuba.GetComponent<MedjuScenaLoader>().enabled = false;
         string[,] bubbles = {
             { "IcoKuhinjaBubble", "1KuhinjaHUD" }, { "IcoKupatiloBubble", "LoaderZaPranjeZuba" },
             { "IcoBolestanBuuble", "9Frizider" }, { "IcoVezbanjeBuuble", "14TeretanaHUD" }, { "IcoSmorenBubble", "4MiniGamesEkran" }

@@ -44,6 +44,26 @@ public class GlavnaScenaTest : IgraTest
     }
 
     [Fact]
+    public void LoaderiOtvarajuSvojeSceneIPovratakJeUKupatilo()
+    {
+        var loaderi = new (string metoda, int nivo, string kljuc)[] {
+            ("PranjeZubaSoba", Scene.PranjeZuba, "UsaoUSobuZaPranjeZuba"), ("KupanjeSoba", Scene.Tusiranje, "UsaoUSobuZaTusiranje")
+        };
+        foreach (var l in loaderi)
+        {
+            UcitajNivo(Scene.Glavna);
+            Komanda("call KontrolaProtokaKrozEkrane " + l.metoda);
+            Assert.Equal(l.nivo, Application.loadedLevel);
+            Assert.True(PlayerPrefs.HasKey(l.kljuc));
+            UcitajNivo(Scene.Glavna);
+            Assert.True(Prikazano("2KupatiloHUD"));
+        }
+
+        Komanda("call KontrolaProtokaKrozEkrane UpaliBojanke");
+        Assert.Equal(Scene.Bojanke, Application.loadedLevel);
+    }
+
+    [Fact]
     public void NaStartuSePrikazujeSamoJedanDijalog()
     {
         // Ten days away in session 4: the reward pays and comes before the rate dialog.

@@ -10,9 +10,7 @@ public class TusiranjeTest : IgraTest
 
     void UdjiUTus()
     {
-        UcitajNivo(Scene.PranjeZuba);
-        Nadji("Tusiranje").SetActive(true);
-        Korak();
+        UcitajNivo(Scene.Tusiranje);
         pas = Nadji<KontrolaAnimacijaTusiranje>();
         animator = pas.animatorPasTusiranje;
     }
