@@ -28,7 +28,8 @@ public static class Program
         string red;
         while ((red = Console.ReadLine()) != null)
         {
-            string[] reci = red.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            // At most four words: the fourth keeps the rest of the line, spaces and all.
+            string[] reci = red.Trim().Split(' ', 4, StringSplitOptions.RemoveEmptyEntries);
             if (reci.Length == 0 || reci[0].StartsWith("#")) continue;
             Console.WriteLine("> " + red.Trim());
             if (reci[0] == "quit") break;
@@ -37,7 +38,7 @@ public static class Program
             {
                 Komanda(reci);
             }
-            catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException || e is IOException)
+            catch (Exception e) when (e is FormatException || e is InvalidCastException || e is ArgumentException || e is IndexOutOfRangeException || e is IOException)
             {
                 Console.WriteLine("Ne razumem: " + e.Message);
             }
@@ -64,6 +65,19 @@ public static class Program
                 for (int i = 1; i <= 30; i++) Pritisak(od + (cilj - od) * (i / 30f), true, TouchPhase.Moved);
                 for (int i = 0; i < 30; i++) Pritisak(cilj, true, TouchPhase.Stationary);
                 Pritisak(cilj, false, TouchPhase.Ended);
+                break;
+            case "call":
+                if (reci[2] == "KupioInApp")
+                {
+                    Console.WriteLine("Kupovinu potvrdjuje samo naplata na Android strani, a ona ne naplacuje: KupioInApp se ne salje");
+                    return;
+                }
+                GameObject primalac = Objekat(reci[1]);
+                if (reci.Length > 3) primalac.SendMessage(reci[2], string.Join(" ", reci, 3, reci.Length - 3));
+                else primalac.SendMessage(reci[2]);
+                break;
+            case "move":
+                Pomeri(Objekat(reci[1]), float.Parse(reci[2]), float.Parse(reci[3]));
                 break;
             case "key":
                 KeyCode taster = Enum.Parse<KeyCode>(reci[1]);
@@ -94,18 +108,36 @@ public static class Program
                 foreach (string s in Stanje()) Console.WriteLine("  " + s);
                 return;
             default:
-                Console.WriteLine("Komande: tap NAME, drag NAME X Y, key KEY, wait SECONDS, level N, say FILE.wav, installed PACKAGE, pause, resume, show, quit");
+                Console.WriteLine("Komande: tap NAME, drag NAME X Y, call NAME METHOD [ARG], move NAME X Y, key KEY, wait SECONDS, level N, say FILE.wav, installed PACKAGE, pause, resume, show, quit");
                 return;
         }
         Domacin.Cekaj(0.2f, Dt);
     }
 
-    /// <summary>Where the HUD camera shows the active object of that name, in screen pixels.</summary>
-    static Vector3 Tacka(string ime)
+    /// <summary>The active object of that name.</summary>
+    static GameObject Objekat(string ime)
     {
         GameObject go = GameObject.Find(ime);
         if (go == null) throw new ArgumentException("na ekranu nema objekta " + ime);
-        return Domacin.TackaNaEkranu(Scene.HudKamera, Domacin.Centar(go));
+        return go;
+    }
+
+    /// <summary>Where the HUD camera shows the active object of that name, in screen pixels.</summary>
+    static Vector3 Tacka(string ime)
+    {
+        return Domacin.TackaNaEkranu(Scene.HudKamera, Domacin.Centar(Objekat(ime)));
+    }
+
+    /// <summary>Moves the object to a screen pixel at its own depth, a step each frame over a fifth of a second.</summary>
+    static void Pomeri(GameObject go, float x, float y)
+    {
+        Vector3 od = go.transform.position;
+        Vector3 cilj = Scene.HudKamera.ScreenToWorldPoint(new Vector3(x, y, Domacin.TackaNaEkranu(Scene.HudKamera, od).z));
+        for (int i = 1; i <= 12; i++)
+        {
+            go.transform.position = od + (cilj - od) * (i / 12f);
+            Domacin.Korak(Dt);
+        }
     }
 
     /// <summary>One frame with the finger (and the mouse) at that point.</summary>

@@ -35,6 +35,17 @@ public class FlappyTest : IgraTest
     }
 
     [Fact]
+    public void PticaLetiKrozProlazUPrepreku()
+    {
+        UcitajNivo(Scene.Flappy);
+        Komanda("move Ptica 456 640");
+        Assert.Equal("1", Broj());
+        Assert.Equal(0f, Nadji("Ptica").transform.position.z);
+        Komanda("move Ptica 552 640");
+        Assert.True(Nadji("KrajIgre").activeSelf);
+    }
+
+    [Fact]
     public void ProlazSeBrojiJednomZaSekundIPoINizakSkorCuvaRekord()
     {
         PlayerPrefs.SetInt("HighScoreFlappy", 5);

@@ -37,6 +37,13 @@ public class PokretanjeTest : IgraTest
         Assert.True(GameObject.Find("0DnevnaSobaHUD").activeSelf);
         Assert.Equal("700", GameObject.Find("BrojNovcica").GetComponent<TextMesh>().text);
         Assert.Equal(2, PlayerPrefs.GetInt("Sesija"));
+
+        // The engine's messages reach the scripts, the rest of the line as the argument; only the
+        // billing side confirms a purchase.
+        Komanda("call Komunikacija CenaPileOFCoinsText 1,99 €");
+        Assert.Equal("1,99 €", PlayerPrefs.GetString("CenaPileOFCoins"));
+        Komanda("call Komunikacija KupioInApp PileOfCoins");
+        Assert.Equal(700, PlayerPrefs.GetInt("brojKoina"));
     }
 
     [Fact]
