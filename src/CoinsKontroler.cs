@@ -20,7 +20,7 @@ public class CoinsKontroler : MonoBehaviour {
     /// </summary>
     public static void IzmeniStanjeCoina(int promena)
     {
-        int trenutnoCoina = PlayerPrefs.GetInt("brojKoina");
+        int trenutnoCoina = PlayerPrefs.GetInt("brojKoina", 1000);
         PlayerPrefs.SetInt("brojKoina", trenutnoCoina + promena);
 
         if (GameObject.Find("CoinsKontroler") != null)
@@ -117,7 +117,7 @@ public class CoinsKontroler : MonoBehaviour {
         // On resume, reloads and snaps the labels to the balance without counting.
         if (pauza && !paused)
         {
-            brojKoina = PlayerPrefs.GetInt("brojKoina", 10000);
+            brojKoina = PlayerPrefs.GetInt("brojKoina", 1000);
             trenutnoPrikazanBroj = brojKoina;
             for (int i = 0; i < brojCoinaTextovi.Length; i++)
             {

@@ -19,6 +19,23 @@ public class NovciciTest : IgraTest
     }
 
     [Fact]
+    public void BezSacuvanogStanjaVaziPocetnih1000()
+    {
+        UcitajNivo(Scene.Glavna);
+        CoinsKontroler novcici = Nadji<CoinsKontroler>();
+        TextMesh natpis = Nadji("BrojNovcica").GetComponent<TextMesh>();
+
+        // Back from the background before any balance was saved.
+        Domacin.Pauza(true);
+        Domacin.Pauza(false);
+        Assert.Equal("1000", natpis.text);
+
+        // The first purchase spends from the starting coins.
+        Assert.True(novcici.ProveriDaLiImaDovoljnoKoina(300));
+        Assert.Equal(700, PlayerPrefs.GetInt("brojKoina"));
+    }
+
+    [Fact]
     public void NatpisiBrojeDoNovogStanja()
     {
         PlayerPrefs.SetInt("brojKoina", 100);
