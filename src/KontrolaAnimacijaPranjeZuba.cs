@@ -38,8 +38,8 @@ public class KontrolaAnimacijaPranjeZuba : MonoBehaviour
     public void UkljuciSlusanje(string nesto)
     {
         // The listening object stays hidden while the share screen is shown anywhere in the
-        // hierarchy.
-        if (!ShareEkran.activeInHierarchy)
+        // hierarchy, and for 0.2 s after ZaustaviCekanje.
+        if (!ShareEkran.activeInHierarchy && !blokirajSlusanje)
         {
             ObjekatZaSlusanje.SetActive(true);
         }

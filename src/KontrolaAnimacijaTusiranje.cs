@@ -30,8 +30,8 @@ public class KontrolaAnimacijaTusiranje : MonoBehaviour
 
     public void UkljuciSlusanje(string nesto)
     {
-        // Listening is also kept off while the dog is soaped.
-        if (!ShareEkran.activeInHierarchy && !tusiranjeSoba.VratiDaLiJensapunjan())
+        // Listening is also kept off while the dog is soaped, and for 0.2 s after ZaustaviCekanje.
+        if (!ShareEkran.activeInHierarchy && !tusiranjeSoba.VratiDaLiJensapunjan() && !blokirajSlusanje)
         {
             ObjekatZaSlusanje.SetActive(true);
         }

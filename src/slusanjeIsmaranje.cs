@@ -216,6 +216,8 @@ using System.Diagnostics;
         // Each enable clears the state left by the previous session and then asks the microphone
         // script to check for input again.
         snima = false;
+        Prica = false;
+        AvatarAnimator.SetFloat("OtvorenaUsta", 0);
         MikrofonSkripta.ProveriSlushanje();
     }
     void OnDisable()

@@ -84,6 +84,43 @@ public class SlusanjeTest : IgraTest
         Cekaj(0.15f);
         pas.UkljuciSlusanje("idle");
         Assert.True(pas.ObjekatZaSlusanje.activeSelf);
+
+        // The brushing dog blocks the same way.
+        UcitajNivo(Scene.PranjeZuba);
+        KontrolaAnimacijaPranjeZuba pasPranje = Nadji<KontrolaAnimacijaPranjeZuba>();
+        pasPranje.ZaustaviCekanje(1);
+        pasPranje.UkljuciSlusanje("idle");
+        Assert.False(pasPranje.ObjekatZaSlusanje.activeSelf);
+        Cekaj(0.25f);
+        pasPranje.UkljuciSlusanje("idle");
+        Assert.True(pasPranje.ObjekatZaSlusanje.activeSelf);
+    }
+
+    [Fact]
+    public void GovorPrekinutPauzomNePomeraUstaPriSledecemSlusanju()
+    {
+        UcitajNivo(Scene.Glavna);
+        Animator animator = Nadji("Pas").GetComponent<Animator>();
+        GameObject slusanje = Nadji("ObjekatZaSlusanje");
+        AudioSource izvor = slusanje.GetComponent<AudioSource>();
+        Reci(Glas(1f), "Pas");
+        int frejm = 0;
+        while (!izvor.isPlaying && frejm++ < 300) Korak();
+        Korak(5);
+
+        Domacin.Pauza(true);
+        Domacin.Pauza(false);
+        Assert.False(slusanje.activeSelf);
+
+        Reci(Glas(1f), "Pas");
+        float usta = animator.GetFloat("OtvorenaUsta");
+        for (int i = 0; i < 30; i++)
+        {
+            Korak();
+            usta = Math.Max(usta, animator.GetFloat("OtvorenaUsta"));
+        }
+        Assert.Equal(67, animator.GetInteger("BrojAnimacije"));
+        Assert.Equal(0f, usta);
     }
 
     [Fact]
