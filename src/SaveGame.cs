@@ -20,6 +20,8 @@ public class SaveGame : MonoBehaviour
 
 
 	private string putanja;
+	// Time since startup already added to the stored running time.
+	static float uracunatoVreme;
 	PlayerData loadovani_podaci = new PlayerData();
 
 	/// <summary>
@@ -61,7 +63,7 @@ public class SaveGame : MonoBehaviour
 			// before any preference is touched.
 			bf.Binder = new PlayerDataBinder();
 			// File.Open throws if the file disappeared after the Exists check.
-			FileStream file = File.Open(Application.persistentDataPath + "/playerInfo.dat", FileMode.Open);
+			using FileStream file = File.Open(Application.persistentDataPath + "/playerInfo.dat", FileMode.Open);
 
 			// A file whose type names the binder rejects, or one that is not a PlayerData, throws
 			// here. The previous snapshot then stays in loadovani_podaci.
@@ -121,12 +123,12 @@ public class SaveGame : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		if (Input.GetKey(KeyCode.P))
+		if (Input.GetKeyDown(KeyCode.P))
 		{
 			Save();
 		}
 
-		if (Input.GetKey(KeyCode.I))
+		if (Input.GetKeyDown(KeyCode.I))
 		{
 			Load();
 		}
@@ -466,11 +468,12 @@ public class SaveGame : MonoBehaviour
 			// Recorded with the save but never written back by Zapamti_U_Player_Prefs.
 			DeviceID = SystemInfo.deviceUniqueIdentifier;
 			sesija = PlayerPrefs.GetInt("Sesija");
-			// Adds the whole time since app start to the stored total and writes it back
-			// immediately. For example, with 100 stored and 30 seconds since startup, 130 is
-			// saved. A second call at 40 seconds saves 170.
+			// Adds the time since the previous call (or since app start) to the stored total and
+			// writes it back immediately. For example, with 100 stored and 30 seconds since
+			// startup, 130 is saved. A second call at 40 seconds saves 140.
 			ukupnoVremeUApplikaciji = PlayerPrefs.GetFloat("ukupnoVremeUApplikaciji", 0);
-			ukupnoVremeUApplikaciji += Time.realtimeSinceStartup; ;
+			ukupnoVremeUApplikaciji += Time.realtimeSinceStartup - uracunatoVreme; ;
+			uracunatoVreme = Time.realtimeSinceStartup;
 			PlayerPrefs.SetFloat("ukupnoVremeUApplikaciji", ukupnoVremeUApplikaciji);
 			// Flushes to disk here so the updated running time survives even if the save file is
 			// never written.
@@ -1647,7 +1650,7 @@ public class SaveGame : MonoBehaviour
 
 
 
-			for (int i = 0; i < LibraryScreen.nizIndeksaBojankiKojeSeOtkljucavaju.Length; i++)
+			for (int i = 0; i < LibraryScreen.nizIndeksaBojankiKojeSeOtkljucavaju.Length && i < nizOtkljucanihBojanki.Length; i++)
 			{
 				if (nizOtkljucanihBojanki[i] == 1)
 				{
@@ -1661,7 +1664,7 @@ public class SaveGame : MonoBehaviour
 			}
 
 
-			for (int i = 0; i < LibraryScreen.nizIndeksaPaleteKojeSeOtkljucavaju.Length; i++)
+			for (int i = 0; i < LibraryScreen.nizIndeksaPaleteKojeSeOtkljucavaju.Length && i < nizOtkljucanihPaleta.Length; i++)
 			{
 				if (nizOtkljucanihPaleta[i] == 1)
 				{
@@ -1674,7 +1677,7 @@ public class SaveGame : MonoBehaviour
 			}
 
 
-			for (int i = 0; i < LibraryScreen.nizIndeksaPaterniKojiSeOtkljucavaju.Length; i++)
+			for (int i = 0; i < LibraryScreen.nizIndeksaPaterniKojiSeOtkljucavaju.Length && i < nizOtkljucanihPaterna.Length; i++)
 			{
 				if (nizOtkljucanihPaterna[i] == 1)
 				{
@@ -1687,7 +1690,7 @@ public class SaveGame : MonoBehaviour
 			}
 
 
-			for (int i = 0; i < LibraryScreen.nizIndeksaStickeriKojiSeOtkljucavaju.Length; i++)
+			for (int i = 0; i < LibraryScreen.nizIndeksaStickeriKojiSeOtkljucavaju.Length && i < nizOtkljucanihStickera.Length; i++)
 			{
 				if (nizOtkljucanihStickera[i] == 1)
 				{
@@ -1822,9 +1825,9 @@ public class SaveGame : MonoBehaviour
 			}
 
 
-			// These colour loops index the restored arrays by the current catalogue length, so
-			// they rely on the saved array being at least that long.
-			for (int i = 0; i < DecorDnevnaSoba.nizZaBojenjeGameKonzola.Length; i++)
+			// These colour loops stop at the shorter of the current catalogue and the restored
+			// array, so an older save with fewer items restores what it holds.
+			for (int i = 0; i < DecorDnevnaSoba.nizZaBojenjeGameKonzola.Length && i < nizIndeksaBojaZaGameKonzole.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaGameKonzolaDnevna" + i.ToString(), nizIndeksaBojaZaGameKonzole[i]);
 			}
@@ -1955,12 +1958,12 @@ public class SaveGame : MonoBehaviour
 
 
 
-			for (int i = 0; i < DecorKuhinjaSoba.nizZaBojenjePaternaZida.Length; i++)
+			for (int i = 0; i < DecorKuhinjaSoba.nizZaBojenjePaternaZida.Length && i < nizIndeksaBojaZaZidoveKuhinja.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaPaternaZidaKuhinja" + i.ToString(), nizIndeksaBojaZaZidoveKuhinja[i]);
 			}
 
-			for (int i = 0; i < DecorKuhinjaSoba.nizZaBojenjeFrizidera.Length; i++)
+			for (int i = 0; i < DecorKuhinjaSoba.nizZaBojenjeFrizidera.Length && i < nizIndeksaBojaZaFrizidereKuhinja.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaFrizideraKuhinja" + i.ToString(), nizIndeksaBojaZaFrizidereKuhinja[i]);
 			}
@@ -2138,32 +2141,32 @@ public class SaveGame : MonoBehaviour
 
 
 
-			for (int i = 0; i < DecorKupatiloSoba.nizZaBojenjePaternaZida.Length; i++)
+			for (int i = 0; i < DecorKupatiloSoba.nizZaBojenjePaternaZida.Length && i < nizIndeksaBojaZaZidoveKupatilo.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaZidKupatilo" + i.ToString(), nizIndeksaBojaZaZidoveKupatilo[i]);
 			}
 
-			for (int i = 0; i < DecorKupatiloSoba.nizZaBojenjePlocica.Length; i++)
+			for (int i = 0; i < DecorKupatiloSoba.nizZaBojenjePlocica.Length && i < nizIndeksaBojaZaPlociceKupatilo.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaPlociceKupatilo" + i.ToString(), nizIndeksaBojaZaPlociceKupatilo[i]);
 			}
 
-			for (int i = 0; i < DecorKupatiloSoba.nizZaBojenjeWcTepisi.Length; i++)
+			for (int i = 0; i < DecorKupatiloSoba.nizZaBojenjeWcTepisi.Length && i < nizIndeksaBojaZaTepihKupatilo.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaTepihKupatilo" + i.ToString(), nizIndeksaBojaZaTepihKupatilo[i]);
 			}
 
-			for (int i = 0; i < DecorKupatiloSoba.nizZaBojenjeWcVrata.Length; i++)
+			for (int i = 0; i < DecorKupatiloSoba.nizZaBojenjeWcVrata.Length && i < nizIndeksaBojaZaVrataKupatilo.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaVrataKupatilo" + i.ToString(), nizIndeksaBojaZaVrataKupatilo[i]);
 			}
 
-			for (int i = 0; i < DecorKupatiloSoba.nizZaBojenjeUmivaonika.Length; i++)
+			for (int i = 0; i < DecorKupatiloSoba.nizZaBojenjeUmivaonika.Length && i < nizIndeksaBojaZaOgledalaKupatilo.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaUmivaonikKupatilo" + i.ToString(), nizIndeksaBojaZaOgledalaKupatilo[i]);
 			}
 
-			for (int i = 0; i < DecorKupatiloSoba.nizZaBojenjeWcSolja.Length; i++)
+			for (int i = 0; i < DecorKupatiloSoba.nizZaBojenjeWcSolja.Length && i < nizIndeksaBojaZaWcSoljeKupatilo.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaWcSoljaKupatilo" + i.ToString(), nizIndeksaBojaZaWcSoljeKupatilo[i]);
 			}
@@ -2314,17 +2317,17 @@ public class SaveGame : MonoBehaviour
 
 
 
-			for (int i = 0; i < DecorSpavacaSoba.nizZaBojenjePaternaZida.Length; i++)
+			for (int i = 0; i < DecorSpavacaSoba.nizZaBojenjePaternaZida.Length && i < nizIndeksaBojaZaZidoveSpavaca.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaZidSpavaca" + i.ToString(), nizIndeksaBojaZaZidoveSpavaca[i]);
 			}
 
-			for (int i = 0; i < DecorSpavacaSoba.nizZaBojenjePosteljina.Length; i++)
+			for (int i = 0; i < DecorSpavacaSoba.nizZaBojenjePosteljina.Length && i < nizIndeksaBojaZaPosteljineSpavaca.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaPosteljinaSpavaca" + i.ToString(), nizIndeksaBojaZaPosteljineSpavaca[i]);
 			}
 
-			for (int i = 0; i < DecorSpavacaSoba.nizZaBojenjeOrmara.Length; i++)
+			for (int i = 0; i < DecorSpavacaSoba.nizZaBojenjeOrmara.Length && i < nizIndeksaBojaZaOrmareSpavaca.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaOrmarSpavaca" + i.ToString(), nizIndeksaBojaZaOrmareSpavaca[i]);
 			}
@@ -2507,17 +2510,17 @@ public class SaveGame : MonoBehaviour
 			}
 
 
-			for (int i = 0; i < DressUpSoba.nizZaBojenjeKapa.Length; i++)
+			for (int i = 0; i < DressUpSoba.nizZaBojenjeKapa.Length && i < nizIndeksaBojaZaKapeDressUP.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaKapeModela" + i.ToString(), nizIndeksaBojaZaKapeDressUP[i]);
 			}
 
-			for (int i = 0; i < DressUpSoba.nizZaBojenjeSkinaModela.Length; i++)
+			for (int i = 0; i < DressUpSoba.nizZaBojenjeSkinaModela.Length && i < nizIndeksaBojaZaSkinoveDressUP.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaSkinaModela" + i.ToString(), nizIndeksaBojaZaSkinoveDressUP[i]);
 			}
 
-			for (int i = 0; i < DressUpSoba.nizZaBojenjeOutfita.Length; i++)
+			for (int i = 0; i < DressUpSoba.nizZaBojenjeOutfita.Length && i < nizIndeksaBojaZaOtfiteDressUP.Length; i++)
 			{
 				PlayerPrefs.SetInt("BojaOutfitaModela" + i.ToString(), nizIndeksaBojaZaOtfiteDressUP[i]);
 			}

@@ -66,6 +66,48 @@ public class SaveGameTest : IgraTest
     }
 
     [Fact]
+    public void SvakoSnimanjeDodajeSamoVremeOdPrethodnog()
+    {
+        SaveGame save = NapraviSaveGame();
+        Cekaj(3f);
+        save.Save();
+        float ukupno = PlayerPrefs.GetFloat("ukupnoVremeUApplikaciji", 0);
+        Cekaj(2f);
+        save.GetPlayerData();
+        Assert.Equal(ukupno + 2f, PlayerPrefs.GetFloat("ukupnoVremeUApplikaciji", 0), 2);
+    }
+
+    [Fact]
+    public void StarijiSnimakSaKracimKatalogomSeVracaCeo()
+    {
+        SaveGame save = NapraviSaveGame();
+        int[] bojanke = LibraryScreen.nizIndeksaBojankiKojeSeOtkljucavaju;
+        int[] konzole = DecorDnevnaSoba.nizZaBojenjeGameKonzola;
+        PlayerPrefs.SetInt("brojKoina", 1234);
+        PlayerPrefs.SetString("unlocked3", "sss");
+        byte[] snimak;
+        try
+        {
+            // A save from a build that had fewer coloring pages and colourable consoles.
+            LibraryScreen.nizIndeksaBojankiKojeSeOtkljucavaju = new[] { 3 };
+            DecorDnevnaSoba.nizZaBojenjeGameKonzola = new[] { 0 };
+            snimak = save.GetPlayerData();
+        }
+        finally
+        {
+            LibraryScreen.nizIndeksaBojankiKojeSeOtkljucavaju = bojanke;
+            DecorDnevnaSoba.nizZaBojenjeGameKonzola = konzole;
+        }
+        PlayerPrefs.SetInt("brojKoina", 5);
+        PlayerPrefs.DeleteKey("unlocked3");
+
+        save.SetPlayerData(snimak);
+        Assert.True(PlayerPrefs.HasKey("unlocked3"));
+        Assert.True(PlayerPrefs.HasKey("BojaOutfitaModela0"));
+        Assert.Equal(1234, PlayerPrefs.GetInt("brojKoina"));
+    }
+
+    [Fact]
     public void BezDozvoleSeNeSnima()
     {
         SaveGame save = NapraviSaveGame();

@@ -34,6 +34,7 @@ namespace UnityEngine
 
 		public static bool GetKey(KeyCode key) { return tasteri.Contains(key); }
 		public static bool GetKeyUp(KeyCode key) { return !tasteri.Contains(key) && tasteriPre.Contains(key); }
+		public static bool GetKeyDown(KeyCode key) { return tasteri.Contains(key) && !tasteriPre.Contains(key); }
 
 		public static int touchCount { get { return dodiri.Length; } }
 
