@@ -809,15 +809,19 @@ public class Komunikacija : MonoBehaviour {
 									Debug.Log("exception" + e.Message);
 							}
 			
+							packManager.Dispose();
+							currentActivity.Dispose();
+							UnityPlayer.Dispose();
 							if (launchIntent == null) {
 									return false;
 							}
+							launchIntent.Dispose();
 
 		return true;
 		}
 
 	
-	public static string putanjaDoLogoaDreamingCloud=Application.persistentDataPath + "/NativeAdImage/logo_dreaming.png"; 
+	public static string putanjaDoLogoaDreamingCloud { get { return Application.persistentDataPath + "/NativeAdImage/logo_dreaming.png"; } }
 	
 	private void PodesiPutanjeZaNativeAd(){
 		

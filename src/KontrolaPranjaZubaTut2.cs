@@ -125,7 +125,7 @@ public class KontrolaPranjaZubaTut2 : MonoBehaviour
         UnistiPenu();
         UzeoCetkicu = false;
         CetkicaCelaTransform.position = pocetnaPozCetkica;
-        CetkicaCelaTransform.rotation = pocetRot;
+        CetkicaCelaTransform.localRotation = pocetRot;
 
     }
 

@@ -373,6 +373,9 @@ public class SviranjeSoba : MonoBehaviour {
 					}
 
 				break;
+				case TouchPhase.Ended:
+					AnimacijaDugmeta(rez,1);
+				break;
 				
 			}
 		}
