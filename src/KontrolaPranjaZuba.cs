@@ -172,7 +172,7 @@ public class KontrolaPranjaZuba : MonoBehaviour {
         StartCoroutine("ScheduleHandActivation");
         efekatKadOpereZube.SetActive(false);
         dodajNovcicPoslePranja = false;
-        InvokeRepeating("ZvukKadNijeOpraoZube", 4.2f, 1f * 6.3f);
+        InvokeRepeating("ZvukKadNijeOpraoZube", 4.2f, 6.3f);
         // Rest rotation, restored whenever the brush is released.
         pocetRot = CetkicaCelaTransform.localRotation;
         
@@ -214,9 +214,7 @@ public class KontrolaPranjaZuba : MonoBehaviour {
 			 	// The mouse is projected 17 units in front of the HUD camera. Z is then pinned to
 			 	// -8 so the brush stays in one plane.
 			 	Vector3 HudCamMouse = HudCamera.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 17f));
-				float pointXPosition = HudCamMouse.x;
-				float pointYPosition = HudCamMouse.y;
-				CetkicaCelaTransform.position = new Vector3(pointXPosition, pointYPosition, -8f);
+				CetkicaCelaTransform.position = new Vector3(HudCamMouse.x, HudCamMouse.y, -8f);
 
 	            // Scaled speed per second. Moving 0.2 units in one frame at 60 fps gives 0.05 *
 	            // 0.2 / 0.0167 ≈ 0.6, which is above the 0.5 threshold.
@@ -292,48 +290,48 @@ public class KontrolaPranjaZuba : MonoBehaviour {
 	                    if (brojac % 5 == 0)
 	                    {
 	                        brojac1++;
-	                        GameObject obj = Instantiate(penaPasta, new Vector3(vrhCetkice.position.x, vrhCetkice.position.y, vrhCetkice.position.z), wanted) as GameObject;
+	                        GameObject penaPomoc = Instantiate(penaPasta, vrhCetkice.position, wanted);
 	                        // Parented so UnistiPenu can clear all foam on release or disable.
-	                        obj.transform.parent = drzacPene;
+	                        penaPomoc.transform.parent = drzacPene;
 	                        if (brojac1 % 2 == 0)
 	                        {
-	                            obj.GetComponent<CapsuleCollider>().enabled = true;
+	                            penaPomoc.GetComponent<CapsuleCollider>().enabled = true;
 	                        }
 
 	                        if (hit.collider.gameObject.name == "UstaKolDoleDesno")
 	                        {
-	                            obj.transform.position = new Vector3(obj.transform.position.x - 0.3f, obj.transform.position.y + 0.15f, drzacPene.transform.position.z + 1.7f);
+	                            penaPomoc.transform.position = new Vector3(penaPomoc.transform.position.x - 0.3f, penaPomoc.transform.position.y + 0.15f, drzacPene.transform.position.z + 1.7f);
 	                            PogodjeniZubi(pogodjeniDoleDesno);
 	                        }
                             else if (hit.collider.gameObject.name == "UstaKolDoleLevo")
 	                        {
-	                            obj.transform.position = new Vector3(obj.transform.position.x, obj.transform.position.y + 0.1f, drzacPene.transform.position.z + 1.7f);
+	                            penaPomoc.transform.position = new Vector3(penaPomoc.transform.position.x, penaPomoc.transform.position.y + 0.1f, drzacPene.transform.position.z + 1.7f);
 	                            PogodjeniZubi(pogodjeniDoleLevo);
                             }
 	                        else if (hit.collider.gameObject.name == "UstaKolDoleSredina")
 	                        {
-	                            obj.transform.position = new Vector3(obj.transform.position.x, obj.transform.position.y + 0.07f, drzacPene.transform.position.z + 1.1f);
+	                            penaPomoc.transform.position = new Vector3(penaPomoc.transform.position.x, penaPomoc.transform.position.y + 0.07f, drzacPene.transform.position.z + 1.1f);
 	                            PogodjeniZubi(pogodjeniDoleSredina);
 	                        }
 	                        else if (hit.collider.gameObject.name == "UstaKolGoreLevo")
 	                        {
-	                            obj.transform.position = new Vector3(obj.transform.position.x, obj.transform.position.y, drzacPene.transform.position.z + 1.4f);
+	                            penaPomoc.transform.position = new Vector3(penaPomoc.transform.position.x, penaPomoc.transform.position.y, drzacPene.transform.position.z + 1.4f);
 	                            PogodjeniZubi(pogodjeniGoreLevo);
 	                        }
 	                        else if (hit.collider.gameObject.name == "UstaKolGoreDesno")
 	                        {
-	                            obj.transform.position = new Vector3(obj.transform.position.x, obj.transform.position.y, drzacPene.transform.position.z + 1.2f);
+	                            penaPomoc.transform.position = new Vector3(penaPomoc.transform.position.x, penaPomoc.transform.position.y, drzacPene.transform.position.z + 1.2f);
 	                            PogodjeniZubi(pogodjeniGoreDesno);
 	                        }
 	                        else if(hit.collider.gameObject.name == "UstaKolGoreSredina")
 	                        {
-	                            obj.transform.position = new Vector3(obj.transform.position.x, obj.transform.position.y, drzacPene.transform.position.z + 0.7f);
+	                            penaPomoc.transform.position = new Vector3(penaPomoc.transform.position.x, penaPomoc.transform.position.y, drzacPene.transform.position.z + 0.7f);
 	                            PogodjeniZubi(pogodjeniGoreSredina);
 	                        }
 
 	                        // Uniform random size 0.17 to 0.22 so the foam blobs differ.
 	                        float randomScaleSize = UnityEngine.Random.Range(0.17f, 0.22f);
-	                        obj.transform.localScale = new Vector3(randomScaleSize, randomScaleSize, randomScaleSize);
+	                        penaPomoc.transform.localScale = new Vector3(randomScaleSize, randomScaleSize, randomScaleSize);
 	                    }            
 	                }
 	            }     
@@ -394,8 +392,8 @@ public class KontrolaPranjaZuba : MonoBehaviour {
                             prljaviSuMuZubi = false;
                             PlayerPrefs.SetInt("trenutnaVrednostCistoceZuba", 25);
 
-                            int zuba = PlayerPrefs.GetInt("TrenutniPoeni");
-                            PlayerPrefs.SetInt("TrenutniPoeni", zuba + 25);
+                            int trenutniPoeni = PlayerPrefs.GetInt("TrenutniPoeni");
+                            PlayerPrefs.SetInt("TrenutniPoeni", trenutniPoeni + 25);
 
                             if (GameObject.Find("brojacAchivement") != null)
                             {
@@ -458,7 +456,7 @@ public class KontrolaPranjaZuba : MonoBehaviour {
         yield return new WaitForSeconds(2.04f);
         animacijePranjeZuba.PustiIdle();            
         CancelInvoke("ZvukKadNijeOpraoZube");
-        InvokeRepeating("ZvukKadNijeOpraoZube", 4.2f, 1f * 6.3f);
+        InvokeRepeating("ZvukKadNijeOpraoZube", 4.2f, 6.3f);
     }
 
     public bool DaLiJeZavrsioPranjeZuba()

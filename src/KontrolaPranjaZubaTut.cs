@@ -98,9 +98,7 @@ public class KontrolaPranjaZubaTut : MonoBehaviour
             // so the brush stays in one plane.
             Vector3 ntachpomoc = new Vector3(Input.mousePosition.x, Input.mousePosition.y, 17f);
             Vector3 worldPoint = HudCamera.ScreenToWorldPoint(ntachpomoc);
-            float fromScreenT3 = worldPoint.x;
-            float fromScreenT4 = worldPoint.y;
-            CetkicaCelaTransform.position = new Vector3(fromScreenT3, fromScreenT4, -8f);
+            CetkicaCelaTransform.position = new Vector3(worldPoint.x, worldPoint.y, -8f);
 
             // Scaled speed of the brush: moving 0.2 units in one frame at 60 fps (deltaTime about
             // 0.0167) gives 0.05 * 0.2 / 0.0167, about 0.6, which is above granica (0.5).
@@ -162,7 +160,7 @@ public class KontrolaPranjaZubaTut : MonoBehaviour
                     {
                         brojac1++;
 
-                        GameObject penaPomoc = (GameObject)Instantiate(penaPasta, new Vector3(vrhCetkice.position.x, vrhCetkice.position.y, vrhCetkice.position.z), rotacija);
+                        GameObject penaPomoc = Instantiate(penaPasta, vrhCetkice.position, rotacija);
                         penaPomoc.transform.parent = drzacPene;
 
                         // Only every second foam piece gets its capsule collider enabled.
@@ -241,7 +239,7 @@ public class KontrolaPranjaZubaTut : MonoBehaviour
                 avatarPanda.SetBool("PoceoPranje", true);
                 kojiZvuk.PustiZvuk(54);
 
-                komadiciHraneDole.position = new Vector3(pocetnaPozKomDole.x, pocetnaPozKomDole.y, pocetnaPozKomDole.z);
+                komadiciHraneDole.position = pocetnaPozKomDole;
             }
             else if (rez2dKamera == "")
             {

@@ -138,9 +138,7 @@ public class KontrolaPranjaZubaTut2 : MonoBehaviour
             Vector3 pozPre = CetkicaCelaTransform.position;
             Vector3 ntachpomoc = new Vector3(Input.mousePosition.x, Input.mousePosition.y, 17f);
             Vector3 worldPoint = HudCamera.ScreenToWorldPoint(ntachpomoc);
-            float fromScreenT3 = worldPoint.x;
-            float fromScreenT4 = worldPoint.y;
-            CetkicaCelaTransform.position = new Vector3(fromScreenT3, fromScreenT4, -8f);
+            CetkicaCelaTransform.position = new Vector3(worldPoint.x, worldPoint.y, -8f);
 
             // Same speed formula as in the first tutorial: 0.05 * distance / deltaTime, compared
             // against 0.5.
@@ -217,7 +215,7 @@ public class KontrolaPranjaZubaTut2 : MonoBehaviour
                     {
                         brojac1++;
 
-                        GameObject penaPomoc = (GameObject)Instantiate(penaPasta, new Vector3(vrhCetkice.position.x, vrhCetkice.position.y, vrhCetkice.position.z), rotacija);
+                        GameObject penaPomoc = Instantiate(penaPasta, vrhCetkice.position, rotacija);
                         penaPomoc.transform.parent = drzacPene;
 
                         if (brojac1 % 2 == 0)

@@ -16,14 +16,14 @@ public class PodesiPozadinePranjeZuba : MonoBehaviour {
     void OnEnable()
     {
         PodesiPandu();
-        PodesiZid();
         PodesiPlocice();
+        PodesiZid();
         PodesiOgledalo();
     }
 
     void PodesiPandu()
     {
-        int selektovanPodId = PlayerPrefs.GetInt("kojiSkin", 0);            
+        int selektovanSkinId = PlayerPrefs.GetInt("kojiSkin", 0);            
     }
 
     void PodesiOgledalo()
@@ -36,7 +36,7 @@ public class PodesiPozadinePranjeZuba : MonoBehaviour {
 		sredinaOgledalo.transform.localScale = new Vector3(idealno,1f,1f);
     }
 
-    void PodesiZid()
+    void PodesiPlocice()
     {  
         // Saved id must be a valid texture name and index into both tiling arrays. Tiling is
         // divided by 4.
@@ -45,7 +45,7 @@ public class PodesiPozadinePranjeZuba : MonoBehaviour {
         plocicePranjeZuba.mainTextureScale = new Vector2(DecorKupatiloSoba.TilingXPlociceZid[selektovanaId]/4f, DecorKupatiloSoba.TilingYPlociceZid[selektovanaId]/4f);
     }
 
-    void PodesiPlocice()
+    void PodesiZid()
     {
         int selektovanaId = PlayerPrefs.GetInt("SelektovanZidKupatilo", 0);
 		zidPranjeZuba.mainTexture =  Resources.Load("MenjanjeSoba/Kuhinja/PaterniZid/" + selektovanaId.ToString()) as Texture2D;
