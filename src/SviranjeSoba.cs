@@ -39,7 +39,7 @@ public class SviranjeSoba : MonoBehaviour {
 	public GameObject DugmeActiveMemoryGame;
 	private int trenutnaNota;
 	private int brojNota = 2;
-	private System.Collections.Generic.List<int> listaIntova = new System.Collections.Generic.List<int>();
+	private System.Collections.Generic.List<int> sekvencaNota = new System.Collections.Generic.List<int>();
 
 	public SviranjeSoba(){
 		sviranjeSoba = this;
@@ -159,12 +159,12 @@ public class SviranjeSoba : MonoBehaviour {
 		OnemoguciKlik = true;
 		yield return new WaitForSeconds(1.2f);
 
-		listaIntova = new System.Collections.Generic.List<int>();
+		sekvencaNota = new System.Collections.Generic.List<int>();
 		for (int i = 0;i < brojNota; i++) {
 			// The upper bound is exclusive, so values run 1..30, matching Note[0..29] after the
 			// minus one.
 			int rand = UnityEngine.Random.Range(1, 31);
-			listaIntova.Add(rand);
+			sekvencaNota.Add(rand);
 
 			PustiNotu(rand);
 
@@ -177,10 +177,10 @@ public class SviranjeSoba : MonoBehaviour {
 	}
 
 	private void PodesiScale(){
-		float visina = Screen.width;
-		float sirina = Screen.height;
+		float sirina = Screen.width;
+		float visina = Screen.height;
 		
-		float aspectRationTrenutni = visina/sirina;
+		float aspectRationTrenutni = sirina/visina;
 		float aspectRationDidaktic = 0.5625f;
 		
 		float odnos = aspectRationTrenutni / aspectRationDidaktic;
@@ -207,7 +207,7 @@ public class SviranjeSoba : MonoBehaviour {
 		parDesno.Emit(1);
 		// While input is blocked, the note is being demonstrated, so it is highlighted rather than
 		// checked.
-		if ((int) tipSviranja == (int) TipSviranja.Memory) {
+		if (tipSviranja == TipSviranja.Memory) {
 			if (OnemoguciKlik) {
 				ZasvetliNotu(nota);
 			}
@@ -224,9 +224,9 @@ public class SviranjeSoba : MonoBehaviour {
 	}
 
 	void ProveriTrenutnuNotu(int nota) {
-		// Assumes trenutnaNota is below listaIntova.Count; the coroutine resets it to 0 only after
+		// Assumes trenutnaNota is below sekvencaNota.Count; the coroutine resets it to 0 only after
 		// the demo ends.
-		if (nota == listaIntova[trenutnaNota]) {
+		if (nota == sekvencaNota[trenutnaNota]) {
 			Debug.Log("SveJeOk: " + trenutnaNota);
 
 			// A finished sequence lengthens the next one by a note and awards coins; a mistake
@@ -308,9 +308,9 @@ public class SviranjeSoba : MonoBehaviour {
 						if(rez.Contains("Nota")){
 							// Object names look like "Nota12"; the number after the four-letter
 							// prefix is the note.
-							int testNota = int.Parse(rez.Substring(4));
-							pomNote[id] = testNota;
-							PustiNotu(testNota);
+							int dodirnutaNota = int.Parse(rez.Substring(4));
+							pomNote[id] = dodirnutaNota;
+							PustiNotu(dodirnutaNota);
 						}else
 						
 						if(rez=="CloseSviranjeDuggme"){
@@ -361,12 +361,12 @@ public class SviranjeSoba : MonoBehaviour {
 					if (!OnemoguciKlik) {
 						rez = RaycastFunct(Input.GetTouch(i).position);
 						if(rez.Contains("Nota")){
-							int testNota = int.Parse(rez.Substring(4));
+							int dodirnutaNota = int.Parse(rez.Substring(4));
 							// While sliding, a note plays only when the finger enters a different
 							// note than it last played.
-							if(pomNote[id] != testNota){
-								pomNote[id] = testNota;
-								PustiNotu(testNota);
+							if(pomNote[id] != dodirnutaNota){
+								pomNote[id] = dodirnutaNota;
+								PustiNotu(dodirnutaNota);
 							}
 						}
 						AnimacijaDugmeta(rez,1);
