@@ -70,7 +70,7 @@ public class CestitkaDijalog2 : MonoBehaviour {
         // from the first frame.
         KontrolaDijaloga.aktivanDijalog = true;
 
-        PodesiDrugiSpecialOfferDiajlog();
+        PodesiDrugiSpecialOfferDijalog();
 
         // Freezes scaled time while the dialog is shown; OnDisable restores it to 1, so it assumes
         // the game normally runs at scale 1.
@@ -144,7 +144,7 @@ public class CestitkaDijalog2 : MonoBehaviour {
         {
             if (kom != null)
             {
-                // The index is the one chosen in PodesiDrugiSpecialOfferDiajlog; the button is
+                // The index is the one chosen in PodesiDrugiSpecialOfferDijalog; the button is
                 // only visible when that slot was filled.
                 kom.OtvoriExternuIgru(listOfSpecialOfferDialogAppsPackages[indeksNeistaliranePrveIgre]);
             }
@@ -210,7 +210,7 @@ public class CestitkaDijalog2 : MonoBehaviour {
         }
     }
 
-    void PodesiDrugiSpecialOfferDiajlog()
+    void PodesiDrugiSpecialOfferDijalog()
     {
         LokalizujTekstoveDijaloga();
 

@@ -343,8 +343,8 @@ public class ShopZaCoinsEkran : MonoBehaviour {
 			AnimacijaDugmeta(rez2dKamera,0);
 		} else if (Input.GetMouseButton (0) && !blokirajSlide) { 
 			float pomerajMisa = (HudCamera.ScreenToWorldPoint (Input.mousePosition)).y - pocetnaMis.y;
-			float setoval = Mathf.Clamp (pocetnaSlider.y + pomerajMisa, granicaDole, granicaGore);
-			sliderHolder.localPosition = new Vector3 (sliderHolder.localPosition.x, setoval, sliderHolder.localPosition.z);
+			float vrednost = Mathf.Clamp (pocetnaSlider.y + pomerajMisa, granicaDole, granicaGore);
+			sliderHolder.localPosition = new Vector3 (sliderHolder.localPosition.x, vrednost, sliderHolder.localPosition.z);
 		}else if (Input.GetMouseButtonUp (0)) { 
 			string pomObjekat = RaycastFunct2DCamera (Input.mousePosition);
 			// A click counts only when release hits the same object as the press within 0.14 s, so
@@ -615,10 +615,10 @@ public class ShopZaCoinsEkran : MonoBehaviour {
 		// Casts from the HUD camera up to 30 units and returns the hit object's name, or an empty
 		// string when nothing is hit.
 		Ray kameraRay2D = HudCamera.ScreenPointToRay(tach + Vector3.forward * 4.71f);
-		RaycastHit pom;
-		if (Physics.Raycast(kameraRay2D, out pom, 30))
+		RaycastHit pogodak;
+		if (Physics.Raycast(kameraRay2D, out pogodak, 30))
 		{
-			return pom.transform.name;
+			return pogodak.transform.name;
 		}
 		return string.Empty;
 	}

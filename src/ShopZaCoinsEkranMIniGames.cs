@@ -488,9 +488,9 @@ public class ShopZaCoinsEkranMIniGames : MonoBehaviour
         {
             // Pointer movement in HUD world units moves the list by the same amount, clamped.
             // Starting at 1.0 and dragging up 0.5 with a limit of 9.4 gives 1.5.
-            float radnosla = HudCamera.ScreenToWorldPoint(Input.mousePosition).y - pocetnaMis.y;
+            float pomerajMisa = HudCamera.ScreenToWorldPoint(Input.mousePosition).y - pocetnaMis.y;
 
-            float vrednost = Mathf.Clamp(pocetnaSlider.y + radnosla, granicaDole, granicaGore);
+            float vrednost = Mathf.Clamp(pocetnaSlider.y + pomerajMisa, granicaDole, granicaGore);
 
             sliderHolder.localPosition = new Vector3(sliderHolder.localPosition.x, vrednost, sliderHolder.localPosition.z);
         }
