@@ -24,7 +24,7 @@ public class Komunikacija : MonoBehaviour {
 
 	public Sprite[] RandomSplashArray;
 	public Sprite ActiveSplashSprite;
-	private bool initilaSetupOfSprite = true;
+	private bool initialSetupOfSprite = true;
 
 	public static bool callInterstitialOnLeaderBoardResume=false;
 
@@ -375,7 +375,7 @@ public class Komunikacija : MonoBehaviour {
 	public void OdgledaoVideoReklame(string arg){
 		blokirajSlusanjeZbogVidea=false; 
 
-				if (Application.loadedLevel == 1 || Application.loadedLevel == 18) { 
+				if (Application.loadedLevel == PozicijePandePoSobama.indeksGlavneSceneMali || Application.loadedLevel == PozicijePandePoSobama.indeksGlavneSceneVeliki) { 
 					int pom = PlayerPrefs.GetInt("brojOdgledanihVidea",0); 
 						pom++; 
 					PlayerPrefs.SetInt("brojOdgledanihVidea",pom); 
@@ -885,9 +885,9 @@ public class Komunikacija : MonoBehaviour {
 
 	public static int indexForSpalsh=0; 
 	public void GenerateAndSetRandomSplash(SpriteRenderer splashRenderer){
-		if (initilaSetupOfSprite) {
+		if (initialSetupOfSprite) {
 						indexForSpalsh = 0; 
-						initilaSetupOfSprite = false; 
+						initialSetupOfSprite = false; 
 				} else {
 						indexForSpalsh = UnityEngine.Random.Range (0, RandomSplashArray.Length);
 				}

@@ -757,7 +757,7 @@ public class KontrolaProtokaKrozEkrane : MonoBehaviour
             rewardObjekti[1].SetActive(false);
             int kolicina = 500;
             rewardText.text = "+" + kolicina.ToString(); ;
-            CoinsKontroler.IzmeniStanjeCoina(500);
+            CoinsKontroler.IzmeniStanjeCoina(kolicina);
         }
         else if (odakle == "Invite")
         {
@@ -765,7 +765,7 @@ public class KontrolaProtokaKrozEkrane : MonoBehaviour
             rewardObjekti[1].SetActive(false);
             int kolicina = 100;
             rewardText.text = "+" + kolicina.ToString(); ;
-            CoinsKontroler.IzmeniStanjeCoina(100);
+            CoinsKontroler.IzmeniStanjeCoina(kolicina);
         }
 
     }
