@@ -141,15 +141,13 @@ public class SaveGame : MonoBehaviour
 	public byte[] GetPlayerData()
 	{
 		BinaryFormatter bf = new BinaryFormatter();
-		MemoryStream inputData = new MemoryStream();
+		MemoryStream memStream = new MemoryStream();
 
 		PlayerData data = new PlayerData();
 		data.Setuj_Podatke();
 
-		bf.Serialize(inputData, data);
-		byte[] pb = inputData.ToArray();
-
-		return pb;
+		bf.Serialize(memStream, data);
+		return memStream.ToArray();
 	}
 
 	/// <summary>
